@@ -10,9 +10,6 @@ namespace JalteTo
     /// </summary>
     public partial class MainWindow : Window
     {
-        public TreeNodeType TNT = new TreeNodeType();
-        public TreeNodeAtt TNA = new TreeNodeAtt();
-        private Sel_ExistingInfrastructure c_EI = new Sel_ExistingInfrastructure();
         /// <summary>
         /// Fills in the decision tree for physical PCs from three answers: connectivity, disk space
         /// and chosen delivery tool. Existing infrastructure comes from c_EI. The writes follow a
@@ -362,7 +359,7 @@ namespace JalteTo
         /// stay the same as the node names in the XML. Any value not listed, including NONE,
         /// returns "On your own".
         /// </summary>
-        public static string PossibleInfraTypeToString(PossibleInfraTypes type)
+        public string PossibleInfraTypeToString(PossibleInfraTypes type)
         {
             switch (type)
             {

@@ -7,13 +7,9 @@ namespace JalteTo
 {
     public partial class MainWindow : Window
     {
-        public TreeNodeType TNT = new TreeNodeType();
-        public TreeNodeAtt TNA = new TreeNodeAtt();
-
-        Sel_ExistingInfrastructure c_EI = new Sel_ExistingInfrastructure();
         Sel_ClientUse               c_CU = new Sel_ClientUse();
 
-        public static String StorageTypesToString(StorageType type)
+        public String StorageTypesToString(StorageType type)
         {
             // Any value without a case, including MCS if it were missing, would come back as the
             // Local label. Because the toggle handlers compare labels, such a value cannot be told

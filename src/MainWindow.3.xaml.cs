@@ -270,9 +270,7 @@ namespace JalteTo
                 {
                     // With no publishing type chosen, both nodes are marked as open decisions with
                     // "?" and a prompt in Notes rather than a recommendation.
-                    UpdateNodeAttrib(xmlDoc, TNT.ResultNode, "Autoload", TNA.BorderColor, "Decision");
-                    // The remaining AutoLoad fields target "AutoLoad". Node lookup is by label, so
-                    // a label that differs in case from "AutoLoad" may not reach the same node.
+                    UpdateNodeAttrib(xmlDoc, TNT.ResultNode, "AutoLoad", TNA.BorderColor, "Decision");
                     UpdateNodeAttrib(xmlDoc, TNT.ResultNode, "AutoLoad", TNA.ShortDesc, "?");
                     UpdateNodeAttrib(xmlDoc, TNT.ResultNode, "AutoLoad", TNA.LongDesc, "This setting will automatically completely load " +
                         "100% of any application, in the background.");

@@ -372,7 +372,7 @@ namespace JalteTo
                 case PossibleInfraTypes.ESD:
                     return "Other ESD";
                 case PossibleInfraTypes.AVS:
-                    return "App-V 5 Server";
+                    return "App-V Server";
                 case PossibleInfraTypes.AVSS:
                     return "AVSS";
                 case PossibleInfraTypes.PS:

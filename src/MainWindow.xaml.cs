@@ -229,7 +229,7 @@ namespace JalteTo {
                     // The "?" short descriptions and "Decision" border mark the node as awaiting
                     // input when no publishing type is checked. The Notes ask the user to select
                     // one.
-                    UpdateNodeAttrib(xmlDoc, TNT.ResultNode, "Autoload", TNA.BorderColor, "Decision");
+                    UpdateNodeAttrib(xmlDoc, TNT.ResultNode, "AutoLoad", TNA.BorderColor, "Decision");
                     UpdateNodeAttrib(xmlDoc, TNT.ResultNode, "AutoLoad", TNA.ShortDesc, "?");
                     UpdateNodeAttrib(xmlDoc, TNT.ResultNode, "AutoLoad", TNA.LongDesc, "This setting will automatically completely load 100% of any application, in the background.");
                     UpdateNodeAttrib(xmlDoc, TNT.ResultNode, "AutoLoad", TNA.Positives, "");

@@ -86,7 +86,7 @@ namespace JalteTo {
             if (U_Storage65.Content.Equals(StorageTypesToString(StorageType.Local)) || (U_Storage65.Content.Equals(StorageTypesToString(StorageType.DAS)))) {
                 UpdateNodeAttrib_BorderColor(xmlDoc, TNT.ResultNode, "SCS Mode", 33);
                 UpdateNodeAttrib(xmlDoc, TNT.ResultNode, "SCS Mode", TNA.DetailResults, "63");
-            } else if (U_StorageRDSH.Content.Equals(StorageTypesToString(StorageType.PVS))) {
+            } else if (U_Storage65.Content.Equals(StorageTypesToString(StorageType.PVS))) {
                 UpdateNodeAttrib_BorderColor(xmlDoc, TNT.ResultNode, "SCS Mode", 100);
                 UpdateNodeAttrib(xmlDoc, TNT.ResultNode, "SCS Mode", TNA.DetailResults, "66");
             } else {

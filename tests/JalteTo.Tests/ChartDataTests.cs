@@ -64,7 +64,8 @@ namespace JalteTo.Tests
                 .SelectMany(type => chart.GetElementsByTagName(type).Cast<XmlElement>().Select(e => (type, e.GetAttribute("Name"))))
                 .ToList()).ToList();
 
-            Assert.Empty(addressed.Where(node => !held.Any(nodes => nodes.Contains(node))));
+            var missing = addressed.Where(node => !held.Any(nodes => nodes.Contains(node))).ToList();
+            Assert.Empty(missing);
             // LocateNode answers with the first match only, so a second node of the same name is never written.
             Assert.All(held, nodes => Assert.Equal(nodes.Count, nodes.Distinct().Count()));
         }

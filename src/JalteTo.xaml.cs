@@ -233,10 +233,7 @@ namespace JalteTo
                           coll.Add(cN);
                           break;
                         }
-                      // The element name is matched as spelled here; a flowchart element named
-                      // with the correct spelling would not match and would be skipped with its
-                      // whole subtree.
-                      case "DECISIOINNODE":
+                      case "DECISIONNODE":
                         {
                           DecisionNode dN = ProcessDecisionNode(wR.ReadSubtree());
                           coll.Add(dN);
@@ -274,8 +271,10 @@ namespace JalteTo
     {
       CircleNode newNode = new CircleNode();
 
+      // A fresh subtree reader stands before the node's element, so it is moved onto it first.
       // Each attribute is read on its own so one failing read leaves the others set; an absent
       // attribute gives null, and a missing or unparsable Pct leaves the default.
+      xR.MoveToContent();
       if (xR.HasAttributes)
       {
         try { newNode.Name = xR.GetAttribute("Name"); }
@@ -299,12 +298,11 @@ namespace JalteTo
         try { newNode.Reason = xR.GetAttribute("Reason"); }
         catch { }
 
-        try { newNode.Pct = Convert.ToDouble(xR.GetAttribute("Pct")); }
+        try { newNode.Pct = Double.Parse(xR.GetAttribute("Pct")); }
         catch { }
       }
 
-      // The subtree reader first returns the node's own element; starting true keeps that element
-      // from being parsed again as its own child and recursing without end.
+      // The loop starts inside the node's own element; node elements count only within CHILDREN.
       Boolean AttributesRead = true;
 
       while (xR.Read())
@@ -333,7 +331,7 @@ namespace JalteTo
                   }
                   break;
                 }
-              case "DECISIOINNODE":
+              case "DECISIONNODE":
                 {
                   if (!AttributesRead)
                   {
@@ -368,6 +366,7 @@ namespace JalteTo
     {
       DecisionNode newNode = new DecisionNode();
 
+      xR.MoveToContent();
       if (xR.HasAttributes)
       {
         try { newNode.Name = xR.GetAttribute("Name"); }
@@ -391,7 +390,7 @@ namespace JalteTo
         try { newNode.Reason = xR.GetAttribute("Reason"); }
         catch { }
 
-        try { newNode.Pct = Convert.ToDouble(xR.GetAttribute("Pct")); }
+        try { newNode.Pct = Double.Parse(xR.GetAttribute("Pct")); }
         catch { }
       }
 
@@ -420,7 +419,7 @@ namespace JalteTo
                   }
                   break;
                 }
-              case "DECISIOINNODE":
+              case "DECISIONNODE":
                 {
                   if (!AttributesRead)
                   {
@@ -455,6 +454,7 @@ namespace JalteTo
     {
       ResultNode newNode = new ResultNode();
 
+      xR.MoveToContent();
       if (xR.HasAttributes)
       {
         try { newNode.Name = xR.GetAttribute("Name"); }
@@ -478,7 +478,7 @@ namespace JalteTo
         try { newNode.Reason = xR.GetAttribute("Reason"); }
         catch { }
 
-        try { newNode.Pct = Convert.ToDouble(xR.GetAttribute("Pct")); }
+        try { newNode.Pct = Double.Parse(xR.GetAttribute("Pct")); }
         catch { }
       }
 
@@ -507,7 +507,7 @@ namespace JalteTo
                   }
                   break;
                 }
-              case "DECISIOINNODE":
+              case "DECISIONNODE":
                 {
                   if (!AttributesRead)
                   {

@@ -14,7 +14,7 @@ namespace JalteTo.Tests
     /// </summary>
     public class ChartDataTests
     {
-        static readonly string Src = FindSrc();
+        internal static readonly string Src = FindSrc();
         static readonly string Code = string.Concat(Directory.GetFiles(Src, "*.cs").Select(File.ReadAllText));
 
         static string FindSrc()

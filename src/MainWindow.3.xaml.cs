@@ -126,18 +126,14 @@ namespace JalteTo
                     "both the packaging and delivery.");
                 if (c_EI.SCCM2007)
                 {
-                    // SCCM2007 and OtherESD are separate ifs, not else-ifs, so both can run for
-                    // the same node.
+                    // SCCM2007 and OtherESD are separate ifs, not else-ifs, so both can run.
                     UpdateNodeAttrib(xmlDoc, TNT.ResultNode, "SCCM 2007-2010", TNA.Positives, "Since you already have an SCCM implementatin in place it might make sense to " +
                         "use SCCM for App-V also.");
                     UpdateNodeAttrib(xmlDoc, TNT.ResultNode, "SCCM 2007-2010", TNA.Negatives, "When you upgrade SCCM, you'll have to address these apps again.");
                 }
                 if (c_EI.OtherESD)
                 {
-                    // This writes the same Positives attribute of the SCCM 2007-2010 node as the
-                    // SCCM2007 block above. When both flags are set, this ESD text is written
-                    // last.
-                    UpdateNodeAttrib(xmlDoc, TNT.ResultNode, "SCCM 2007-2010", TNA.Positives, "Since you already have an ESD Implementation in place it might make " +
+                    UpdateNodeAttrib(xmlDoc, TNT.ResultNode, "Other ESD", TNA.Positives, "Since you already have an ESD Implementation in place it might make " +
                         "sense to use it for App-V also.");
                 }
                 UpdateNodeAttrib(xmlDoc, TNT.ResultNode, "AVSS", TNA.Positives, "AVSS is a simpler implementation than the servers.\nIt also provides an option for " +
@@ -154,8 +150,7 @@ namespace JalteTo
                 UpdateNodeAttrib(xmlDoc, TNT.ResultNode, "AVSS", TNA.Positives, "AVSS is a simpler implementation than the servers.And it provides an option for " +
                     "user self-serviced apps if you want.");
                 UpdateNodeAttrib(xmlDoc, TNT.ResultNode, "AVSS", TNA.Negatives, "AVSS is a free tool and support is limited.");
-                // The ESD node is the SCCM 2007-2010 node. The SCCM2007 and OtherESD branches
-                // differ only in the Positives text written here.
+                // The SCCM2007 and OtherESD branches differ only in their last line.
                 UpdateNodeAttrib(xmlDoc, TNT.ResultNode, "SCCM 2007-2010", TNA.Positives, "Since you already have an SCCM implementatin in place it might make sense to " +
                         "use SCCM for App-V also.");
             }
@@ -169,9 +164,7 @@ namespace JalteTo
                 UpdateNodeAttrib(xmlDoc, TNT.ResultNode, "AVSS", TNA.Positives, "AVSS is a simpler implementation than the servers.And it provides an option for " +
                     "user self-serviced apps if you want.");
                 UpdateNodeAttrib(xmlDoc, TNT.ResultNode, "AVSS", TNA.Negatives, "AVSS is a free tool and support is limited.");
-                // Other ESD products reuse the SCCM 2007-2010 result node rather than a node of
-                // their own.
-                UpdateNodeAttrib(xmlDoc, TNT.ResultNode, "SCCM 2007-2010", TNA.Positives, "Since you already have an ESD Implementation in place it might make " +
+                UpdateNodeAttrib(xmlDoc, TNT.ResultNode, "Other ESD", TNA.Positives, "Since you already have an ESD Implementation in place it might make " +
                         "sense to use it for App-V also.");
             }
             else

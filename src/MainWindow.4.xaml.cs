@@ -219,7 +219,7 @@ namespace JalteTo
                     }
                     if (c_EI.OtherESD == true)
                     {
-                        UpdateNodeAttrib(xmlDoc, TNT.ResultNode, "SCCM 2007-2010", TNA.Positives, "Since you already have an ESD Implementation in place it might make sense to use it for App-V also.");
+                        UpdateNodeAttrib(xmlDoc, TNT.ResultNode, "Other ESD", TNA.Positives, "Since you already have an ESD Implementation in place it might make sense to use it for App-V also.");
                     }
                     UpdateNodeAttrib(xmlDoc, TNT.ResultNode, "AVSS", TNA.Positives, "AVSS is a simpler implementation than the servers.\nIt also provides an option for user self-serviced apps if you want.");
                     UpdateNodeAttrib(xmlDoc, TNT.ResultNode, "AVSS", TNA.Negatives, "AVSS is a free tool and support is limited.");
@@ -238,7 +238,7 @@ namespace JalteTo
                     UpdateNodeAttrib(xmlDoc, TNT.ResultNode, "App-V Server", TNA.Negatives, "It is another set of servers, databases, and management.");
                     UpdateNodeAttrib(xmlDoc, TNT.ResultNode, "AVSS", TNA.Positives, "AVSS is a simpler implementation than the servers.And it provides an option for user self-serviced apps if you want.");
                     UpdateNodeAttrib(xmlDoc, TNT.ResultNode, "AVSS", TNA.Negatives, "AVSS is a free tool and support is limited.");
-                    UpdateNodeAttrib(xmlDoc, TNT.ResultNode, "SCCM 2007-2010", TNA.Positives, "Since you already have an ESD Implementation in place it might make sense to use it for App-V also.");
+                    UpdateNodeAttrib(xmlDoc, TNT.ResultNode, "Other ESD", TNA.Positives, "Since you already have an ESD Implementation in place it might make sense to use it for App-V also.");
                 }
                 else
                 {

@@ -70,7 +70,7 @@ namespace JalteTo
                     
                     if (c_EI.OtherESD)
                     {
-                        UpdateNodeAttrib(xmlDoc, TNT.ResultNode, PossibleInfraTypeToString(PossibleInfraTypes.SCCM2007), TNA.Positives, "Since you already have an ESD Implementation in place it might make sense to use it for App-V also.");                        
+                        UpdateNodeAttrib(xmlDoc, TNT.ResultNode, PossibleInfraTypeToString(PossibleInfraTypes.ESD), TNA.Positives, "Since you already have an ESD Implementation in place it might make sense to use it for App-V also.");                        
                     }
 
                     UpdateNodeAttrib(xmlDoc, TNT.ResultNode, PossibleInfraTypeToString(PossibleInfraTypes.AVSS), TNA.Positives, "AVSS is a simpler implementation than the servers.\nIt also provides an option for user self-serviced apps if you want."); // This is different than the latter options

@@ -80,7 +80,7 @@ namespace JalteTo
                     // No App-V 4.6
                     UpdateNodeAttrib(xmlDoc, TNT.ResultNode, "App-V Server", TNA.Positives,         "The App-V server is an excellent choice when your organization wants control over both the packaging and delivery.");
                     // SCCM 2007 with no App-V gets the same App-V Server and AVSS notes as the ESD
-                    // branch below. Only the ESD branch adds a note on the SCCM node.
+                    // branch below. Only the ESD branch adds a note on its own result node.
                     UpdateNodeAttrib(xmlDoc, TNT.ResultNode, "App-V Server", TNA.Negatives,         "It is another set of servers, databases, and management.");
                     UpdateNodeAttrib(xmlDoc, TNT.ResultNode, "AVSS", TNA.Positives,                 "AVSS is a simpler implementation than the servers.And it provides an option for user self-serviced apps if you want.");
                     UpdateNodeAttrib(xmlDoc, TNT.ResultNode, "AVSS", TNA.Negatives,                 "AVSS is a free tool and support is limited.");
@@ -92,9 +92,7 @@ namespace JalteTo
                     UpdateNodeAttrib(xmlDoc, TNT.ResultNode, "App-V Server", TNA.Negatives,         "It is another set of servers, databases, and management.");
                     UpdateNodeAttrib(xmlDoc, TNT.ResultNode, "AVSS", TNA.Positives,                 "AVSS is a simpler implementation than the servers.And it provides an option for user self-serviced apps if you want.");
                     UpdateNodeAttrib(xmlDoc, TNT.ResultNode, "AVSS", TNA.Negatives,                 "AVSS is a free tool and support is limited.");
-                    // The ESD encouragement goes on the node labelled "SCCM 2007-2010". The code
-                    // never writes to the ESD result node itself.
-                    UpdateNodeAttrib(xmlDoc, TNT.ResultNode, "SCCM 2007-2010", TNA.Positives,       "Since you already have an ESD Implementation in place it might make sense to use it for App-V also.");
+                    UpdateNodeAttrib(xmlDoc, TNT.ResultNode, "Other ESD", TNA.Positives,            "Since you already have an ESD Implementation in place it might make sense to use it for App-V also.");
                 }
                 else
                 {

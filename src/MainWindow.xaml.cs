@@ -137,14 +137,12 @@ namespace JalteTo {
                 UpdateNodeAttrib(xmlDoc, TNT.ResultNode, "AVSS", TNA.Negatives, "AVSS is a free tool and support is limited.");
             } else if (c_EI.AppV4) {
                 UpdateNodeAttrib(xmlDoc, TNT.ResultNode, "App-V Server", TNA.Positives, "The App-V server is an excellent choice when your organization wants control over both the packaging and delivery.");
-                // When both SCCM 2007 and another ESD are present, the ESD text below overwrites
-                // the SCCM 2007 Positives. The SCCM 2007 Negatives written here remains.
                 if (c_EI.SCCM2007) {
                     UpdateNodeAttrib(xmlDoc, TNT.ResultNode, "SCCM 2007-2010", TNA.Positives, "Since you already have an SCCM implementatin in place it might make sense to use SCCM for App-V also.");
                     UpdateNodeAttrib(xmlDoc, TNT.ResultNode, "SCCM 2007-2010", TNA.Negatives, "When you upgrade SCCM, you'll have to address these apps again.");
                 }
                 if (c_EI.OtherESD) {
-                    UpdateNodeAttrib(xmlDoc, TNT.ResultNode, "SCCM 2007-2010", TNA.Positives, "Since you already have an ESD Implementation in place it might make sense to use it for App-V also.");
+                    UpdateNodeAttrib(xmlDoc, TNT.ResultNode, "Other ESD", TNA.Positives, "Since you already have an ESD Implementation in place it might make sense to use it for App-V also.");
                 }
                 UpdateNodeAttrib(xmlDoc, TNT.ResultNode, "AVSS", TNA.Positives, "AVSS is a simpler implementation than the servers.\nIt also provides an option for user self-serviced apps if you want.");
                 UpdateNodeAttrib(xmlDoc, TNT.ResultNode, "AVSS", TNA.Negatives, "AVSS is a free tool and support is limited.");
@@ -159,7 +157,7 @@ namespace JalteTo {
                 UpdateNodeAttrib(xmlDoc, TNT.ResultNode, "App-V Server", TNA.Negatives, "It is another set of servers, databases, and management.");
                 UpdateNodeAttrib(xmlDoc, TNT.ResultNode, "AVSS", TNA.Positives, "AVSS is a simpler implementation than the servers.And it provides an option for user self-serviced apps if you want.");
                 UpdateNodeAttrib(xmlDoc, TNT.ResultNode, "AVSS", TNA.Negatives, "AVSS is a free tool and support is limited.");
-                UpdateNodeAttrib(xmlDoc, TNT.ResultNode, "SCCM 2007-2010", TNA.Positives, "Since you already have an ESD Implementation in place it might make sense to use it for App-V also.");
+                UpdateNodeAttrib(xmlDoc, TNT.ResultNode, "Other ESD", TNA.Positives, "Since you already have an ESD Implementation in place it might make sense to use it for App-V also.");
             } else {
                 UpdateNodeAttrib(xmlDoc, TNT.ResultNode, "App-V Server", TNA.Positives, "The App-V server is an excellent choice when your organization wants control over both the packaging and delivery.");
                 UpdateNodeAttrib(xmlDoc, TNT.ResultNode, "AVSS", TNA.Positives, "AVSS is a simpler implementation than the servers.\nIt also provides an option for user self-serviced apps if you want.");

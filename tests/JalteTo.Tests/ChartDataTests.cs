@@ -71,6 +71,16 @@ namespace JalteTo.Tests
         }
 
         [Fact]
+        public void TheAdviceToUseAnExistingEsdGoesOnTheOtherEsdResult()
+        {
+            var targets = Regex.Matches(Code, @"TNT\.ResultNode, ([^,]+), TNA\.Positives, ""Since you already have an ESD Implementation")
+                .Select(m => m.Groups[1].Value).Distinct().ToList();
+
+            Assert.NotEmpty(targets);
+            Assert.All(targets, target => Assert.Contains(target, new[] { "\"Other ESD\"", "PossibleInfraTypeToString(PossibleInfraTypes.ESD)" }));
+        }
+
+        [Fact]
         public void EveryDetailIdTheCodeWritesHasADetailNode()
         {
             var ids = Regex.Matches(Code, @"TNA\.DetailResults, ""([0-9,]+)""").SelectMany(m => m.Groups[1].Value.Split(','))

@@ -24,7 +24,7 @@ namespace JalteTo.Tests
 
         static Assembly CompileReader()
         {
-            SyntaxNode window = CSharpSyntaxTree.ParseText(File.ReadAllText(Path.Combine(ChartDataTests.Src, "JalteTo.xaml.cs"))).GetRoot();
+            SyntaxNode window = CSharpSyntaxTree.ParseText(File.ReadAllText(Path.Combine(ChartDataTests.Src, "MainWindow.ReadIn.cs"))).GetRoot();
             string methods = string.Concat(window.DescendantNodes().OfType<MethodDeclarationSyntax>()
                 .Where(m => Methods.Contains(m.Identifier.Text)).Select(m => m.ToFullString()));
             string reader = "using System; using System.IO; using System.Collections.ObjectModel; using System.Xml;\n" +

@@ -122,8 +122,8 @@ namespace JalteTo
                     UpdateNodeAttrib(xmlDoc, TNT.ResultNode, PossibleInfraTypeToString(PossibleInfraTypes.AVSS), TNA.Positives, "AVSS is a simpler implementation than the servers.\nIt also provides an option for user self-serviced apps if you want.");
                     UpdateNodeAttrib(xmlDoc, TNT.ResultNode, PossibleInfraTypeToString(PossibleInfraTypes.AVSS), TNA.Negatives, "AVSS is a free tool and support is limited.");
                     UpdateNodeAttrib(xmlDoc, TNT.ResultNode, PossibleInfraTypeToString(PossibleInfraTypes.PS), TNA.Positives, "Since you have nothing in place today, rolling your own deployment using the Client PowerShell API might appeal to you.");
-                    // This must run after the border pass at line 23, because that pass does not
-                    // rate the NONE node. Only this branch gives NONE a rating of 100.
+                    // This must run after GeneratePersistentPrimaryDeploymentBorders, because that
+                    // pass does not rate the NONE node. Only this branch gives NONE a rating of 100.
                     UpdateNodeAttrib_BorderColor(xmlDoc, TNT.ResultNode, PossibleInfraTypeToString(PossibleInfraTypes.NONE), 100);
                 }
             }
@@ -183,8 +183,8 @@ namespace JalteTo
             }
             else if (U_DeployWithVDIPersistent.Content.Equals(DeployWithOptionToString(DeployWithOption.SCCM2007)))
             {
-                // The SCCM2007 node is filled here, but the text at line 177 is about ESD. It is
-                // kept on this node because every other node is removed in this branch.
+                // The SCCM2007 node is filled here, but its OtherESD text below is about ESD. It
+                // is kept on this node because every other node is removed in this branch.
                 if (c_EI.AppV4 == true)
                 {
                     if (c_EI.SCCM2007 == true)

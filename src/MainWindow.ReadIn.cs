@@ -251,9 +251,8 @@ namespace JalteTo
               }
             }
           }
-          catch (Exception ex)
+          catch
           {
-            string s = ex.Message;
           }
         }
       }

@@ -38,8 +38,6 @@ namespace JalteTo
         private XmlNode LocateNode(XmlDocument xmlDoc, String ElementType, String Name)
         {
 
-            XmlNode elemReturn = null;
-
             try
             {
                 XmlNodeList xElements = xmlDoc.GetElementsByTagName(ElementType);
@@ -61,7 +59,7 @@ namespace JalteTo
 
             catch { };
 
-            return elemReturn;
+            return null;
 
         }
 
@@ -71,8 +69,6 @@ namespace JalteTo
         /// </summary>
         private XmlNode LocateNodeById(XmlDocument xmlDoc, String ElementType, String Id)
         {
-
-            XmlNode elemReturn = null;
 
             try
             {
@@ -95,7 +91,7 @@ namespace JalteTo
 
             catch { };
 
-            return elemReturn;
+            return null;
 
         }
 
@@ -161,9 +157,8 @@ namespace JalteTo
                     xElement.ParentNode.RemoveChild(xElement);
                 }
             }
-            catch (Exception e)
+            catch
             {
-                String test = e.Message;
             }
 
         }
@@ -209,13 +204,10 @@ namespace JalteTo
         /// exception is swallowed, so a failure part way through leaves the earlier controls
         /// resized and the later ones not.
         /// </summary>
-        private void AdjustStuff(double NewHeight, double NewWidth)
+        private void AdjustStuff(double height, double width)
         {
             try
             {
-                double height = NewHeight;
-                double width = NewWidth;
-
                 MainCanvas.Height = height;
                 MainCanvas.Width = width;
 
